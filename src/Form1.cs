@@ -1,0 +1,48 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    public partial class Form1 : Form
+    {
+        internal CCircuit cir = new CCircuit();
+
+        public Form1()
+        {
+            InitializeComponent();
+            cbTuner.SelectedIndex = 0;
+        }
+
+        private void btnCalc_Click(object sender, EventArgs e)
+        {
+            double f = 2 * Math.PI * double.Parse(tbF.Text) / 1000;
+            double re = double.Parse(tbRE.Text) / 1000;
+            double ra = double.Parse(tbRA.Text) / 1000;
+            double xa = double.Parse(tbXA.Text) / 1000;
+            cir = new CCircuit();
+            switch (cbTuner.Text)
+            {
+                case "SSK 1": CBW.initBW(f, re, ra, xa); CBW.setSSK1(cir); break;
+                case "SSK 2": CBW.initBW(f, re, ra, xa); CBW.setSSK2(cir); break;
+                case "PSK 1": CBW.initBW(f, re, ra, xa); CBW.setPSK1(cir); break;
+                case "PSK 2": CBW.initBW(f, re, ra, xa); CBW.setPSK2(cir); break;
+            }
+            pictureBox1.Invalidate();
+        }
+
+        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            CDrawPlus.drawRaster(g);
+            foreach (CWire w in cir.Wires)
+                CDrawPlus.drawWire(w.X1, w.Y1, w.X2, w.Y2, 1, 1, g);
+            foreach (CDevice d in cir.Devices)
+            {
+                CDrawPlus.drawDevice(d.Typ, d.X0, d.Y0, d.Dir, d.SF, d.fflg ? 6 : 1, g);
+                g.DrawString(d.schrift, Font, d.fflg ? Brushes.Red : Brushes.Black, d.X0 + d.x, d.Y0 + d.y);
+            }
+            g.DrawString(cir.info, Font, Brushes.Black, cir.xi, cir.yi);
+        }
+    }
+}
