@@ -27,8 +27,27 @@ namespace WindowsFormsApplication1
                 case "SSK 2": CBW.initBW(f, re, ra, xa); CBW.setSSK2(cir); break;
                 case "PSK 1": CBW.initBW(f, re, ra, xa); CBW.setPSK1(cir); break;
                 case "PSK 2": CBW.initBW(f, re, ra, xa); CBW.setPSK2(cir); break;
+                case "Collins": CCollins.initCollins(f, re, ra, xa, cir); CCollins.nextCollins(); break;
+                case "MFJ-941E":
+                case "MFJ-971": CMFJ.initMFJ(f, re, ra, xa, cir); nextMFJ(); break;
+                case "Kabel":
+                    CKabel.initTrans(f, re, ra, xa, cir, double.Parse(tbZk.Text), double.Parse(tbVk.Text), double.Parse(tbAk.Text));
+                    break;
             }
             pictureBox1.Invalidate();
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (cbTuner.Text == "Collins") CCollins.nextCollins();
+            if (cbTuner.Text.StartsWith("MFJ")) nextMFJ();
+            pictureBox1.Invalidate();
+        }
+
+        // the next setting of the chosen MFJ tuner, or that it can't match the load
+        private void nextMFJ()
+        {
+            while (!CMFJ.nextMFJ(cir, cbTuner.Text == "MFJ-941E" ? 1 : 2)) ;
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)

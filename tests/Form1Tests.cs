@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -78,6 +79,76 @@ public class Form1Tests
             // a plate of the series capacitor at (140, 50), a lead of the load's coil at (280, 50)
             Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(132, 50).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(245, 50).ToArgb());
+        }
+    }
+
+    [Fact]
+    public void CollinsShowsTheNextSolutionOnWeiter()
+    {
+        using (Form1 form = Open())
+        {
+            CCircuit cir = Calc(form, "Collins", "7.1", "50", "200", "50");
+            Assert.Contains("QB = 1.8 ", cir.info);
+            ((Button)Find(form, "btnNext")).PerformClick();
+            Assert.Equal(new[] { "466.7pF", "2.068µH", "322pF" }, Labels(cir).Take(3));
+            Assert.Contains("QB = 2.8 ", cir.info);
+        }
+    }
+
+    [Fact]
+    public void MFJ941EShowsASettingAndTheNextOnWeiter()
+    {
+        using (Form1 form = Open())
+        {
+            CCircuit cir = Calc(form, "MFJ-941E", "7.1", "50", "200", "50");
+            Assert.Equal(new[] { "120.48pF (4.4)", "3.1µH (H)", "59.09pF (7.5)" }, Labels(cir).Take(3));
+            Assert.StartsWith("MFJ-941E    F = 7.1MHz", cir.info);
+            ((Button)Find(form, "btnNext")).PerformClick();
+            Assert.Equal(new[] { "86.39pF (6.1)", "4.1µH (G)", "41.57pF (8.4)" }, Labels(cir).Take(3));
+        }
+    }
+
+    [Fact]
+    public void MFJ971ShowsASettingAndTheNextOnWeiter()
+    {
+        using (Form1 form = Open())
+        {
+            CCircuit cir = Calc(form, "MFJ-971", "7.1", "50", "200", "50");
+            Assert.Equal(new[] { "158.1pF (2.5)", "2.56µH (F)", "81.66pF (6.4)" }, Labels(cir).Take(3));
+            ((Button)Find(form, "btnNext")).PerformClick();
+            Assert.Equal(new[] { "90.11pF (6)", "3.95µH (G)", "43.41pF (8.3)" }, Labels(cir).Take(3));
+        }
+    }
+
+    [Fact]
+    public void MFJSaysSoWhenALoadCantBeMatchedAfterOneThatCould()
+    {
+        string info = null;
+        Thread t = new Thread(() =>
+        {
+            using (Form1 form = Open())
+            {
+                Calc(form, "MFJ-941E", "7.1", "50", "200", "50");
+                info = Calc(form, "MFJ-941E", "28", "50", "5000", "-5000").info;
+            }
+        });
+        t.IsBackground = true;
+        t.Start();
+        Assert.True(t.Join(30000), "the window hangs");
+        Assert.Equal("MFJ-941E : Keine Abstimmung möglich!", info);
+    }
+
+    [Fact]
+    public void CableWithStub()
+    {
+        using (Form1 form = Open())
+        {
+            Find(form, "tbZk").Text = "50";
+            Find(form, "tbVk").Text = "0.66";
+            Find(form, "tbAk").Text = "0.05";
+            CCircuit cir = Calc(form, "Kabel", "7.1", "50", "200", "50");
+            Assert.Equal(new[] { "5.16m", "2.66m" }, Labels(cir).Take(2));
+            Assert.Contains("Zo = 50Ohm; v = 0.66", cir.info);
         }
     }
 }

@@ -45,6 +45,7 @@ namespace WindowsFormsApplication1
 		{
 			cir = _cir;
 			ix = 0;
+			succ = false;
 			//load vars
 			f = _f;
 			RG = _re;
