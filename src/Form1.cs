@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace WindowsFormsApplication1
@@ -7,11 +8,24 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         internal CCircuit cir = new CCircuit();
+        private CCircuitDB db = new CCircuitDB();
+        private string pfad;
 
-        public Form1()
+        public Form1(string _pfad)
         {
             InitializeComponent();
+            pfad = _pfad;
             cbTuner.SelectedIndex = 0;
+            if (File.Exists(pfad))
+            {
+                db = (CCircuitDB)CPersistenz.loadObject(pfad);
+                cbTuner.SelectedItem = db.Tuner;
+                foreach (CCircuit c in db.Circuits) lbCircuits.Items.Add(c.Name);
+                lbCircuits.SelectedIndex = db.ctr;
+            }
+            tbZk.Text = db.Zk.ToString();
+            tbVk.Text = db.Vk.ToString();
+            tbAk.Text = db.Ak.ToString();
         }
 
         private void btnCalc_Click(object sender, EventArgs e)
@@ -41,6 +55,37 @@ namespace WindowsFormsApplication1
         {
             if (cbTuner.Text == "Collins") CCollins.nextCollins();
             if (cbTuner.Text.StartsWith("MFJ")) nextMFJ();
+            pictureBox1.Invalidate();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            cir.Name = tbName.Text;
+            cir.F = tbF.Text;
+            cir.RE = tbRE.Text;
+            cir.RA = tbRA.Text;
+            cir.XA = tbXA.Text;
+            cir.Comment = tbComment.Text;
+            db.Circuits.Add(cir);
+            db.Tuner = cbTuner.Text;
+            db.Zk = double.Parse(tbZk.Text);
+            db.Vk = double.Parse(tbVk.Text);
+            db.Ak = double.Parse(tbAk.Text);
+            lbCircuits.SelectedIndex = lbCircuits.Items.Add(cir.Name);
+            CPersistenz.saveObject(db, pfad);
+        }
+
+        // shows a stored circuit with its inputs, without a new calculation
+        private void lbCircuits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            db.ctr = lbCircuits.SelectedIndex;
+            cir = db.Circuits[db.ctr];
+            tbName.Text = cir.Name;
+            tbF.Text = cir.F;
+            tbRE.Text = cir.RE;
+            tbRA.Text = cir.RA;
+            tbXA.Text = cir.XA;
+            tbComment.Text = cir.Comment;
             pictureBox1.Invalidate();
         }
 

@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,12 +12,17 @@ using Xunit;
 
 public class Form1Tests
 {
-    static Form1 Open()
+    static Form1 Open(string pfad = null)
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        Form1 form = new Form1();
+        Form1 form = new Form1(pfad ?? NewPath());
         form.Show();
         return form;
+    }
+
+    static string NewPath()
+    {
+        return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
     }
 
     static Control Find(Form1 form, string name)
@@ -150,5 +157,38 @@ public class Form1Tests
             Assert.Equal(new[] { "5.16m", "2.66m" }, Labels(cir).Take(2));
             Assert.Contains("Zo = 50Ohm; v = 0.66", cir.info);
         }
+    }
+
+    [Fact]
+    public void StoredCircuitsAreShownAgainFromTheFile()
+    {
+        string pfad = NewPath();
+        using (Form1 form = Open(pfad))
+        {
+            Find(form, "tbName").Text = "Dipol";
+            Find(form, "tbComment").Text = "40m";
+            Calc(form, "SSK 1", "7.1", "50", "200", "50");
+            ((Button)Find(form, "btnSave")).PerformClick();
+            Find(form, "tbName").Text = "Langdraht";
+            Find(form, "tbZk").Text = "50";
+            Find(form, "tbVk").Text = "0.66";
+            Find(form, "tbAk").Text = "0.05";
+            Calc(form, "Kabel", "7.1", "50", "200", "50");
+            ((Button)Find(form, "btnSave")).PerformClick();
+        }
+        using (Form1 form = Open(pfad))
+        {
+            ListBox list = (ListBox)Find(form, "lbCircuits");
+            Assert.Equal(new[] { "Dipol", "Langdraht" }, list.Items.Cast<string>());
+            Assert.Equal("Kabel", Find(form, "cbTuner").Text);
+            Assert.Equal("0.66", Find(form, "tbVk").Text);
+            Assert.Equal(new[] { "5.16m", "2.66m" }, Labels(form.cir).Take(2));
+            list.SelectedIndex = 0;
+            Assert.Equal(new[] { "248.7pF", "3.07µH" }, Labels(form.cir).Take(2));
+            Assert.Equal("Dipol", Find(form, "tbName").Text);
+            Assert.Equal("40m", Find(form, "tbComment").Text);
+            Assert.Equal("200", Find(form, "tbRA").Text);
+        }
+        File.Delete(pfad);
     }
 }

@@ -9,6 +9,11 @@ namespace WindowsFormsApplication1
     {
         public static void saveObject(object o, string pfad)
         {
+            FileStream fs = new FileStream(pfad, FileMode.Create,
+                FileAccess.Write, FileShare.None);
+            BinaryFormatter bf = new BinaryFormatter();
+            bf.Serialize(fs, o);
+            fs.Close();
         }
 
         public static object loadObject(string pfad)
