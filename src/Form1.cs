@@ -10,6 +10,8 @@ namespace WindowsFormsApplication1
         internal CCircuit cir = new CCircuit();
         private CCircuitDB db = new CCircuitDB();
         private string pfad;
+        private CCircuit calc; // the circuit "Berechnen" worked out last
+        private string netz;   // and its network, the one "Weiter" goes on with
 
         public Form1(string _pfad)
         {
@@ -34,7 +36,8 @@ namespace WindowsFormsApplication1
             double re = double.Parse(tbRE.Text) / 1000;
             double ra = double.Parse(tbRA.Text) / 1000;
             double xa = double.Parse(tbXA.Text) / 1000;
-            cir = new CCircuit();
+            cir = calc = new CCircuit();
+            netz = cbTuner.Text;
             switch (cbTuner.Text)
             {
                 case "SSK 1": CBW.initBW(f, re, ra, xa); CBW.setSSK1(cir); break;
@@ -53,8 +56,9 @@ namespace WindowsFormsApplication1
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (cbTuner.Text == "Collins") CCollins.nextCollins();
-            if (cbTuner.Text.StartsWith("MFJ")) nextMFJ();
+            if (cir != calc) return;
+            if (netz == "Collins") CCollins.nextCollins();
+            if (netz.StartsWith("MFJ")) nextMFJ();
             pictureBox1.Invalidate();
         }
 
@@ -66,12 +70,17 @@ namespace WindowsFormsApplication1
             cir.RA = tbRA.Text;
             cir.XA = tbXA.Text;
             cir.Comment = tbComment.Text;
-            db.Circuits.Add(cir);
             db.Tuner = cbTuner.Text;
             db.Zk = double.Parse(tbZk.Text);
             db.Vk = double.Parse(tbVk.Text);
             db.Ak = double.Parse(tbAk.Text);
-            lbCircuits.SelectedIndex = lbCircuits.Items.Add(cir.Name);
+            int i = db.Circuits.IndexOf(cir);
+            if (i >= 0) lbCircuits.Items[i] = cir.Name;
+            else
+            {
+                db.Circuits.Add(cir);
+                lbCircuits.SelectedIndex = lbCircuits.Items.Add(cir.Name);
+            }
             CPersistenz.saveObject(db, pfad);
         }
 
@@ -89,10 +98,10 @@ namespace WindowsFormsApplication1
             pictureBox1.Invalidate();
         }
 
-        // the next setting of the chosen MFJ tuner, or that it can't match the load
+        // the next setting of the MFJ tuner worked out, or that it can't match the load
         private void nextMFJ()
         {
-            while (!CMFJ.nextMFJ(cir, cbTuner.Text == "MFJ-941E" ? 1 : 2)) ;
+            while (!CMFJ.nextMFJ(cir, netz == "MFJ-941E" ? 1 : 2)) ;
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)

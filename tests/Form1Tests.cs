@@ -96,6 +96,8 @@ public class Form1Tests
         {
             CCircuit cir = Calc(form, "Collins", "7.1", "50", "200", "50");
             Assert.Contains("QB = 1.8 ", cir.info);
+            // "Weiter" goes on with the network worked out, not the one chosen now
+            ((ComboBox)Find(form, "cbTuner")).SelectedItem = "MFJ-941E";
             ((Button)Find(form, "btnNext")).PerformClick();
             Assert.Equal(new[] { "466.7pF", "2.068µH", "322pF" }, Labels(cir).Take(3));
             Assert.Contains("QB = 2.8 ", cir.info);
@@ -188,6 +190,39 @@ public class Form1Tests
             Assert.Equal("Dipol", Find(form, "tbName").Text);
             Assert.Equal("40m", Find(form, "tbComment").Text);
             Assert.Equal("200", Find(form, "tbRA").Text);
+            // "Speichern" on a stored circuit stores it where it is
+            Find(form, "tbName").Text = "Dipol 40m";
+            ((Button)Find(form, "btnSave")).PerformClick();
+        }
+        using (Form1 form = Open(pfad))
+        {
+            ListBox list = (ListBox)Find(form, "lbCircuits");
+            Assert.Equal(new[] { "Dipol 40m", "Langdraht" }, list.Items.Cast<string>());
+            Assert.Equal(new[] { "248.7pF", "3.07µH" }, Labels(form.cir).Take(2));
+            list.SelectedIndex = 1;
+            Assert.Equal(new[] { "5.16m", "2.66m" }, Labels(form.cir).Take(2));
+        }
+        File.Delete(pfad);
+    }
+
+    [Fact]
+    public void WeiterLeavesAStoredCircuitAsItWas()
+    {
+        string pfad = NewPath();
+        using (Form1 form = Open(pfad))
+        {
+            CCircuit stored = Calc(form, "Collins", "7.1", "50", "200", "50");
+            ((Button)Find(form, "btnSave")).PerformClick();
+            Calc(form, "SSK 1", "7.1", "50", "200", "50");
+            ((Button)Find(form, "btnSave")).PerformClick();
+            ((ListBox)Find(form, "lbCircuits")).SelectedIndex = 0;
+            ((ComboBox)Find(form, "cbTuner")).SelectedItem = "Collins";
+            string[] labels = Labels(stored);
+            string info = stored.info;
+            ((Button)Find(form, "btnNext")).PerformClick();
+            Assert.Same(stored, form.cir);
+            Assert.Equal(labels, Labels(form.cir));
+            Assert.Equal(info, form.cir.info);
         }
         File.Delete(pfad);
     }
