@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
@@ -202,6 +203,9 @@ public class Form1Tests
             list.SelectedIndex = 1;
             Assert.Equal(new[] { "5.16m", "2.66m" }, Labels(form.cir).Take(2));
         }
+        // a file that holds other things than circuits is not read
+        CPersistenz.saveObject(new Version(1, 0), pfad);
+        Assert.Throws<SerializationException>(() => new Form1(pfad));
         File.Delete(pfad);
     }
 
