@@ -163,6 +163,33 @@ public class Form1Tests
     }
 
     [Fact]
+    public void CableFindsLengthsBetweenTheStepsOrSaysThereAreNone()
+    {
+        string[] open = null, shorted = null;
+        string info = null;
+        Thread t = new Thread(() =>
+        {
+            using (Form1 form = Open())
+            {
+                Find(form, "tbZk").Text = "50";
+                Find(form, "tbVk").Text = "0.66";
+                Find(form, "tbAk").Text = "0.05";
+                open = Labels(Calc(form, "Kabel", "7.1", "50", "50", "0.3")).Take(2).ToArray();
+                Find(form, "tbAk").Text = "0";
+                shorted = Labels(Calc(form, "Kabel", "7.1", "50", "50", "1")).Take(2).ToArray();
+                // no line brings 60 Ohm to 200 Ohm on a 50 Ohm cable
+                info = Calc(form, "Kabel", "7.1", "200", "60", "0").info;
+            }
+        });
+        t.IsBackground = true;
+        t.Start();
+        Assert.True(t.Join(30000), "the window hangs");
+        Assert.Equal(new[] { "0.01m", "0.03m" }, open);
+        Assert.Equal(new[] { "6.95m", "6.88m" }, shorted);
+        Assert.Equal("Kabel : Keine Abstimmung möglich!", info);
+    }
+
+    [Fact]
     public void StoredCircuitsAreShownAgainFromTheFile()
     {
         string pfad = NewPath();

@@ -27,7 +27,8 @@ namespace WindowsFormsApplication1
         private static double dl = 0.00001;
         public static int x0 = 100;
         public static int y0 = 45;
-        private static DriveInfo drv = new DriveInfo(AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1));
+        private static DriveInfo drv = AppDomain.CurrentDomain.BaseDirectory.StartsWith(@"\\") ? null :
+            new DriveInfo(AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1));
 
         private static void calcYPrm
           (double f, double a)
@@ -82,6 +83,9 @@ namespace WindowsFormsApplication1
 		x1 = RA * RA + XA * XA;
 		x2 = RA / x1;
         y2 = -XA /x1;
+        // half a wavelength on the cable: the line and the stub take all their values on it
+        double lmax = lt + 0.3 * Math.PI * vk / f;
+        double d0, d = 0.0;
 
         do {
         calcYPrm(f, a);
@@ -94,7 +98,9 @@ namespace WindowsFormsApplication1
         GE = (g11  -  (g * ga  +  b * ba) / y1);
         BE = (b11  -  (b * ga  -  g * ba) / y1);
         lt = lt + dl;
-        } while((Math.Abs(RG - 1.0 / GE)*1000.0) > 0.01);
+        d0 = d; d = RG - 1.0 / GE;
+        } while((Math.Abs(RG - 1.0 / GE)*1000.0) > 0.01 && d0 * d >= 0.0 && lt < lmax);
+        if (lt >= lmax) { cir.info = "Kabel : Keine Abstimmung möglich!"; return; }
 
         CDevice dv = new CDevice();
         dv.Typ = "KK";
@@ -116,6 +122,7 @@ namespace WindowsFormsApplication1
 		if (BE != 0.0) 
 		{
 		y1 = 0.0;
+		d = 0.0;
 		if (BE < 0.0)
 		{
 			lt = 0.01;
@@ -127,7 +134,8 @@ namespace WindowsFormsApplication1
 			y1 = g22 * g22 + b22 * b22;
 			y1 = b11 - (b * g22 - g * b22) / y1;
             lt = lt + dl;
-			} while((Math.Abs((1.0 / BE + 1.0 / y1) * 1000.0)) > 0.001);
+            d0 = d; d = y1 + BE;
+			} while((Math.Abs((1.0 / BE + 1.0 / y1) * 1000.0)) > 0.001 && !(d0 < 0.0 && d >= 0.0) && lt < lmax);
 		}
 		if (BE > 0.0)
 		{
@@ -137,12 +145,14 @@ namespace WindowsFormsApplication1
 			
 			y1 = b11;
             lt = lt + dl;
-			} while((Math.Abs((1.0 / BE + 1.0 / y1) * 1000.0)) > 0.001);
+            d0 = d; d = y1 + BE;
+			} while((Math.Abs((1.0 / BE + 1.0 / y1) * 1000.0)) > 0.001 && !(d0 < 0.0 && d >= 0.0) && lt < lmax);
 
             CWire dd = new CWire();
             dd.X1 = x0; dd.Y1 = y0 + 120; dd.X2 = x0 + 60; dd.Y2 = y0 + 80;
             cir.Wires.Add(dd);
 		}
+		if (lt >= lmax) { cir.info = "Kabel : Keine Abstimmung möglich!"; return; }
         dv= new CDevice();
 		dv.Typ = "KK";
 		dv.X0 = x0;
