@@ -99,7 +99,7 @@ namespace WindowsFormsApplication1
         BE = (b11  -  (b * ga  -  g * ba) / y1);
         lt = lt + dl;
         d0 = d; d = RG - 1.0 / GE;
-        } while((Math.Abs(RG - 1.0 / GE)*1000.0) > 0.01 && d0 * d >= 0.0 && lt < lmax);
+        } while((Math.Abs(d)*1000.0) > 0.01 && d0 * d >= 0.0 && lt < lmax);
         if (lt >= lmax) { cir.info = "Kabel : Keine Abstimmung möglich!"; return; }
 
         CDevice dv = new CDevice();
