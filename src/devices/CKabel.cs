@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1
 		cir = _cir;
 		
 		lt = 0.01;
-		wf = f * 1000.0 / 2.0 / 3.141592653589793;
+		wf = f * 1000.0 / 2.0 / Math.PI;
         a = a * Math.Sqrt(wf / 10);
         
 		x1 = RA * RA + XA * XA;
@@ -241,7 +241,7 @@ namespace WindowsFormsApplication1
                 cir.Wires.Add(cw);
                 }
 		cir.xi = x0 - 80; cir.yi = y0 + 125;
-		cir.info = "F = " + (f * 1000.0 / 2.0 / 3.141592653589793).ToString("#0.###MHz") +
+		cir.info = "F = " + (f * 1000.0 / 2.0 / Math.PI).ToString("#0.###MHz") +
 				   "         Zo = " + z.ToString("0.#Ohm") + "; v = " + vk.ToString() +
 				    ";  a = " + a.ToString("0.##dB/m");
         }
