@@ -39,15 +39,13 @@ namespace WindowsFormsApplication1
 	    }
 	    private static void swapX()
 	    {
-	      int a = 0;
-	      a = x1;
+	      int a = x1;
 	      x1 = x2;
 	      x2 = a;
 	    }
 	    private static void swapY()
 	    {
-	      int a = 0;
-	      a = y1;
+	      int a = y1;
 	      y1 = y2;
 	      y2 = a;
 	    }
@@ -107,7 +105,7 @@ namespace WindowsFormsApplication1
             }
          }
 	            Rectangle rect = new Rectangle(x1, y1, d, d);
-   	            g.DrawArc(p, rect, (float)s, (float)w);
+   	            g.DrawArc(p, rect, s, w);
 	    }
 
 	    private static void drawHKu(Graphics g, Pen p, int x, int y, int d)
@@ -165,7 +163,7 @@ namespace WindowsFormsApplication1
             }
          }
 	            Rectangle rect = new Rectangle(x1, y1, d, d);
-	            g.DrawArc(p, rect, (float)s, (float)w);
+	            g.DrawArc(p, rect, s, w);
 	    }
 
         public static void drawR(Graphics g) 
