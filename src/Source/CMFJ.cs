@@ -115,11 +115,9 @@ namespace WindowsFormsApplication1
 			double rs1 = (r1*r1+xc1*xc1)/xc1;
 
 
-			double rp2 = (r2*r2+xc2*xc2)/r2;
 			double rs2 = (r2*r2+xc2r*xc2r)/xc2r;
 
 			double erg = 0d;
-			double rstotal = (rs1 * rs2) / (rs1 + rs2); //parallele Serienresonanzkreise
 			if (rs2>0) //positives xc2
 				erg = rp1 / rs1;
 			else //negatives xc2 (liegt unter l)
@@ -156,18 +154,18 @@ namespace WindowsFormsApplication1
 		static public bool nextMFJ(CCircuit cir, int typ)
 		{
 			string sL="";
-			string wert = "";
+			string tuner = "";
 			if (typ == 1)
 			{
 				sL = laCode1[ix/2];
 				L = laWert1[ix/2];
-				wert = "MFJ-941E";
+				tuner = "MFJ-941E";
 			}
 			else if (typ == 2)
 			{
 				sL = laCode2[ix/2];
 				L = laWert2[ix/2];
-				wert = "MFJ-971";
+				tuner = "MFJ-971";
 			}
 			bool abort = false;
 			// RL geringer RG
@@ -179,7 +177,7 @@ namespace WindowsFormsApplication1
 				C2 = 1/(f*XA + 1/C2);
 				if (C1>=Cmin & C1<=Cmax & C2>=Cmin & C2<=Cmax)
 				{
-					setMFJResults(L,C1,C2, sL, wert);
+					setMFJResults(L,C1,C2, sL, tuner);
 					abort = true;
 					succ = true;
 				}
@@ -192,7 +190,7 @@ namespace WindowsFormsApplication1
 				C1 = 1/(f*XA + 1/C1);
 				if (C1>=Cmin & C1<=Cmax & C2>=Cmin & C2<=Cmax)
 				{
-					setMFJResults(L,C2,C1, sL, wert);
+					setMFJResults(L,C2,C1, sL, tuner);
 					abort = true;
 					succ = true;
 				}
@@ -204,7 +202,7 @@ namespace WindowsFormsApplication1
 				if (!succ)
 				{
 					abort = true;
-					cir.info = wert + " : Keine Abstimmung möglich!";
+					cir.info = tuner + " : Keine Abstimmung möglich!";
 				}
 			}
 			return abort;
@@ -213,17 +211,17 @@ namespace WindowsFormsApplication1
 		///
 		/// MFJ Element Beschriften
 		///
-		static private void setMFJResults(double l, double c1, double c2, string st, string tp)
+		static private void setMFJResults(double l, double c1, double c2, string code, string tuner)
 		{
 			string s0 =  " ("+(10.0*(Cmax-c1)/(Cmax-Cmin)).ToString("#.#)");
 			cir.Devices[0].schrift = c1.ToString("0.##pF")+s0;
-			string s1 = l.ToString("0.##µH")+" ("+st+")";
+			string s1 = l.ToString("0.##µH")+" ("+code+")";
 			cir.Devices[1].schrift = s1;
 			string s2 =  " ("+(10.0*(Cmax-c2)/(Cmax-Cmin)).ToString("0.#)");
 			cir.Devices[2].schrift = c2.ToString("0.##pF")+s2;
 			cir.xi = x0-80;
 			cir.yi = y0+110;
-			cir.info = tp + "    F = " + (f*1000.0 / 2.0/Math.PI).ToString("#0.###MHz") + 
+			cir.info = tuner + "    F = " + (f*1000.0 / 2.0/Math.PI).ToString("#0.###MHz") + 
 				"     QB = "+QB.ToString("0.##") + "   (B ca. " + 
 				(f*1000.0 / Math.PI/QB).ToString("0.0#MHz)");
 		}
